@@ -19,5 +19,10 @@ namespace POSMySQL.POSControl
             new MySqlDataAdapter(sql, conn).Fill(dtb);
             return dtb;
         }
+
+        public int Execute(string sql, MySqlConnection conn)
+        {
+            return new MySqlCommand(sql, conn).ExecuteNonQuery();
+        }
     }
 }
