@@ -47,8 +47,8 @@ public partial class RedeemEdit : System.Web.UI.Page
     private string getMaxRedeemID()
     {
         DataTable dtb;
-        // The new ID is the row count plus one, so with 5 rows the next record gets ID 6.
-        dtb = objDB.List("select count(redeemid)+1 id from redeempointsetting", this.Conn);
+        // The new ID is the highest ID plus one, so with IDs up to 5 the next record gets ID 6.
+        dtb = objDB.List("select ifnull(max(redeemid),0)+1 id from redeempointsetting", this.Conn);
         return dtb.Rows[0]["id"].ToString();
     }
 
@@ -77,15 +77,15 @@ public partial class RedeemEdit : System.Web.UI.Page
         sql += "'" + Session["RedeemID"].ToString() + "',";
         sql += "'" + MySqlHelper.EscapeString(Session["typeRedeem"].ToString()) + "',";
         sql += "'" + MySqlHelper.EscapeString(txtName.Text) + "',";
-        // Start and end dates are reformatted to yyyy-MM-dd inside ODBC date literals, whatever
-        // format they were typed in.
-        sql += "{ d '" + Convert.ToDateTime(TxtStartDate.Text).ToString("yyyy-MM-dd") + "'},";
+        // Start and end dates are read as dd/MM/yyyy, as the page fills them in, and reformatted to
+        // yyyy-MM-dd inside ODBC date literals.
+        sql += "{ d '" + Convert.ToDateTime(TxtStartDate.Text, new System.Globalization.CultureInfo("en-GB")).ToString("yyyy-MM-dd") + "'},";
         if(txtEndDate.Text != "")
-            sql += "{ d '" + Convert.ToDateTime(txtEndDate.Text).ToString("yyyy-MM-dd") + "'},";
+            sql += "{ d '" + Convert.ToDateTime(txtEndDate.Text, new System.Globalization.CultureInfo("en-GB")).ToString("yyyy-MM-dd") + "'},";
         else
             sql += "null ,";
          // checkText has already made sure the points parse as a number above zero.
-         sql += "'" + MySqlHelper.EscapeString(txtPoint.Text) + "',";
+         sql += "'" + Convert.ToDouble(txtPoint.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
          // CouponVoucherTypeID is always written as 0 from this page.
          sql += "'" + 0 + "',";
 

@@ -37,15 +37,16 @@ def test_form_shows_types_and_defaults():
 
 def test_saving_two_settings():
     s = signed_in()
-    first = submit(s, txtName="Pete's", txtPoint="100", TxtStartDate="01/02/2027", DdlRedeem="2", ckRdoActive="N")
+    first = submit(s, txtName="Pete's", txtPoint="1,000", TxtStartDate="01/02/2027", DdlRedeem="2", ckRdoActive="N")
+    sql("update redeempointsetting set RedeemID = 2")  # as if an earlier setting 1 had been removed
     second = submit(s, txtName="ส่วนลด", txtPoint="50", TxtStartDate="05/03/2027", txtEndDate="31/12/2027", txtNote="หมายเหตุ")
-    for answer, redeem_id in ((first, 1), (second, 2)):
+    for answer, redeem_id in ((first, 1), (second, 3)):
         assert answer.url == SITE + "src/RedeemManagementAdd.aspx?New=1"
         assert '<span id="RedeemID">%d</span>' % redeem_id in answer.content.decode()
     assert sql("select RedeemID, RedeemTypeID, RedeemName, RedeemFromDate, RedeemToDate, RedeemPoint, Description,"
                " Activated, InputBy, UpdateBy, Deleted from redeempointsetting order by RedeemID").splitlines() == [
-        "1\t2\tPete's\t2027-02-01\tNULL\t100\tNULL\t0\t7\t7\t0",
-        "2\t1\tส่วนลด\t2027-03-05\t2027-12-31\t50\tหมายเหตุ\t1\t7\t7\t0"]
+        "2\t2\tPete's\t2027-02-01\tNULL\t1000\tNULL\t0\t7\t7\t0",
+        "3\t1\tส่วนลด\t2027-03-05\t2027-12-31\t50\tหมายเหตุ\t1\t7\t7\t0"]
 
 
 def test_checks_alert_and_save_nothing():
