@@ -28,7 +28,7 @@ public partial class RedeemEdit : System.Web.UI.Page
             getDdlRedeemType();
             txtName.Text = "ชื่อ Redeem";
             txtPoint.Text = string.Format("{0:#,##0}",0);
-            TxtStartDate.Text = ( ( System.DateTime.Now.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB"))));
+            TxtStartDate.Text = System.DateTime.Now.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB"));
             
         }
     }
@@ -68,7 +68,7 @@ public partial class RedeemEdit : System.Web.UI.Page
 
         // The type and the new ID stay in session because the statement is only saved in
         // Session["sql"] and run on the next setup page.
-        Session["typeRedeem"] = DdlRedeem.SelectedItem.Value.ToString();
+        Session["typeRedeem"] = DdlRedeem.SelectedItem.Value;
         Session["RedeemID"] = getMaxRedeemID();
 
         string sql = " insert into  redeempointsetting (RedeemID,RedeemTypeID,RedeemName,RedeemFromDate,RedeemToDate,RedeemPoint \r\n";
@@ -119,7 +119,6 @@ public partial class RedeemEdit : System.Web.UI.Page
     /// </summary>
     private string checkText()
     {
-        string s = "";
         
         if (this.txtName.Text == "")
         {
@@ -127,7 +126,7 @@ public partial class RedeemEdit : System.Web.UI.Page
         }
         try
         {
-            double point = Convert.ToDouble(this.txtPoint.Text.ToString());
+            double point = Convert.ToDouble(this.txtPoint.Text);
             if (point <= 0)
             {
                 return script = "alert('กรุณากำหนด คะแนนมากกว่า ศูนย์');";
@@ -140,14 +139,14 @@ public partial class RedeemEdit : System.Web.UI.Page
         
         if(TxtStartDate.Text == "")
         {
-            return ("alert('กรุณากำหนด วันเริ่ม Redeem');");
+            return "alert('กรุณากำหนด วันเริ่ม Redeem');";
         }
        
         if (this.DdlRedeem.SelectedItem.Value == "-1")
         {
             return "alert('กรุณากำหนด ประเภท Redeem');";
         }
-        return s;
+        return "";
     }
 
     protected override void OnUnload(EventArgs e)
